@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.Characters.ThirdPerson;
 using UnityStandardAssets.Effects;
 using UnityEngine.UI;
+using Soomla.Store;
 
 public class MainMenuScript : MonoBehaviour 
 {

@@ -54,6 +54,11 @@ public class UIScript : MonoBehaviour
     {
     }
 
+    void SetupSoundOnStart()
+    {
+        AudioListener.volume = GameControl.enableSound ? 1f : 0f;
+    }
+
     /// <summary>
     /// Each count shows free plus owned stock, capped in display: 40 + 70 shows "99+", 60 + 39
     /// shows "99".

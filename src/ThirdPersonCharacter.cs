@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Characters.ThirdPerson
+{
+	public class ThirdPersonCharacter : MonoBehaviour
+	{
+		public static float trafficSpeed;
+	}
+}

@@ -1,0 +1,4 @@
+// Stand-in for Unity's standard assets effects, which MainMenuScript imports and uses nothing from.
+namespace UnityStandardAssets.Effects
+{
+}
