@@ -13,7 +13,7 @@ using Xunit;
 
 /// <summary>
 /// Each test starts with an empty save folder, store balances included, and the game's statics as
-/// at start.
+/// at start; Load builds the example's main scene and runs its first frame.
 /// </summary>
 public abstract class GameTest
 {
@@ -41,6 +41,12 @@ public abstract class GameTest
 	static object Copy(object value)
 	{
 		return value is ICollection ? Activator.CreateInstance(value.GetType(), value) : value;
+	}
+
+	protected static void Load()
+	{
+		MainScene.Build();
+		Frames.Run(Frame);
 	}
 
 	protected static void Run(float seconds)
