@@ -75,9 +75,8 @@ public class StoreScript : MonoBehaviour {
 	}
 
 	void onItemPurchased(PurchasableVirtualItem pvi, string payload){
-		// This is an assignment, not a sum, so spentCoins holds only the latest purchase's price.
 		// int.Parse throws if the price text is not a plain integer.
-		GameControl.spentCoins = int.Parse(pvi.PurchaseType.GetPrice ());
+		GameControl.spentCoins += int.Parse(pvi.PurchaseType.GetPrice ());
 		SetupPowerCountUI ();
 		GameControl.Save();
 	}
@@ -103,9 +102,10 @@ public class StoreScript : MonoBehaviour {
 		nameText.text = other.gameObject.name;
 		// Cleared so that only characters whose branch sets a speciality show one.
 		speciality.text = string.Empty;
-		// The Soldier branch in SetupCharacter can hide this button, so it is re-enabled before
-		// every preview.
+		// The Soldier branch in SetupCharacter can swap this button for the gold one, so both are
+		// reset before every preview.
 		buyButton.SetActive (true);
+		buyButtonGold.SetActive (false);
 		SetupCharacter ();
 	}
 
@@ -292,7 +292,7 @@ public class StoreScript : MonoBehaviour {
 	{
 		// Pack contents are granted by hand, and only for these two item IDs. Any other market
 		// purchase gets no extra grant from this handler.
-		if (pvi.ItemId == ("starter_pack")) {
+		if (pvi.ItemId == ("starter_pack_item_id")) {
 			StoreInventory.GiveItem ("currency_gold", 5000);
 			StoreInventory.GiveItem ("tesseract_item_id", 10);
 			StoreInventory.GiveItem ("magnet_power", 10);
@@ -300,7 +300,7 @@ public class StoreScript : MonoBehaviour {
 			StoreInventory.GiveItem ("milk_power", 10);
 		}
 		
-		if (pvi.ItemId == ("jumbo_pack")) {
+		if (pvi.ItemId == ("jumbo_pack_item_id")) {
 			StoreInventory.GiveItem ("currency_gold", 20000);
 			StoreInventory.GiveItem ("tesseract_item_id", 50);
 			StoreInventory.GiveItem ("magnet_power", 50);
@@ -316,7 +316,7 @@ public class StoreScript : MonoBehaviour {
 		// grant amounts.
 		StoreInventory.TakeItem (pvi.ItemId, 1);
 
-		if (pvi.ItemId == ("starter_pack")) {
+		if (pvi.ItemId == ("starter_pack_item_id")) {
 			StoreInventory.TakeItem ("currency_gold", 5000);
 			StoreInventory.TakeItem ("tesseract_item_id", 10);
 			StoreInventory.TakeItem ("magnet_power", 10);
@@ -324,7 +324,7 @@ public class StoreScript : MonoBehaviour {
 			StoreInventory.TakeItem ("milk_power", 10);
 		}
 		
-		if (pvi.ItemId == ("jumbo_pack")) {
+		if (pvi.ItemId == ("jumbo_pack_item_id")) {
 			StoreInventory.TakeItem ("currency_gold", 20000);
 			StoreInventory.TakeItem ("tesseract_item_id", 50);
 			StoreInventory.TakeItem ("magnet_power", 50);

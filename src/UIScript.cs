@@ -52,6 +52,7 @@ public class UIScript : MonoBehaviour
 
     public void SetXPower(int multiple)
     {
+        addValue = multiple;
     }
 
     void SetupSoundOnStart()
@@ -126,6 +127,7 @@ public class UIScript : MonoBehaviour
                     // The mission texts set above still describe the finished level until the next
                     // call, while the level labels below already show the new number.
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective2 = 20;
                     GameControl.remainingObjective3 = 2;
                 }
@@ -151,8 +153,9 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 2;
-                    GameControl.remainingObjective2 = 30;
+                    GameControl.remainingObjective2 = 5;
                     GameControl.remainingObjective3 = 2000;
                 }
                 break;
@@ -177,6 +180,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 2;
                     GameControl.remainingObjective2 = 20;
                 }
@@ -201,6 +205,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 2500;
                     GameControl.remainingObjective2 = 30;
                     GameControl.remainingObjective3 = 1;
@@ -227,6 +232,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 1;
                     GameControl.remainingObjective2 = 5;
                     GameControl.remainingObjective3 = 4;
@@ -253,6 +259,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 2;
                     GameControl.remainingObjective2 = 1;
                     GameControl.remainingObjective3 = 1;
@@ -279,6 +286,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 8;
                     GameControl.remainingObjective2 = 40;
                     GameControl.remainingObjective3 = 1;
@@ -305,6 +313,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 5;
                     GameControl.remainingObjective2 = 2;
                     GameControl.remainingObjective3 = 30;
@@ -331,6 +340,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     // Level 10 checks its first goal against the score directly, so this remainder
                     // is never read there.
                     GameControl.remainingObjective1 = 20000;
@@ -359,6 +369,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.completedObjective1 && GameControl.completedObjective2 && GameControl.completedObjective3)
                 {
                     GameControl.level += 1;
+                    GameControl.completedObjective1 = GameControl.completedObjective2 = GameControl.completedObjective3 = false;
                     GameControl.remainingObjective1 = 2;
                     GameControl.remainingObjective2 = 30;
                     GameControl.remainingObjective3 = 2000;
