@@ -76,8 +76,11 @@ public class StoreTests : GameTest
 		Assert.Equal("Select", Label("BuyButtonText"));
 		Assert.Equal("", Label("Speciality"));
 		Assert.False(Shown("CoinImage"));
-		Preview("Aj");
+		Store("Buy");
+		Assert.Equal("Carl", GameControl.selectedCharacter);
 		Assert.Equal("Selected", Label("BuyButtonText"));
+		Preview("Aj");
+		Assert.Equal("Select", Label("BuyButtonText"));
 		Assert.Equal(new[] { "Aj(Clone)" }, Frames.Objects.Where(gameObject => gameObject.name.Contains("(Clone)")).Select(gameObject => gameObject.name));
 	}
 
@@ -189,6 +192,8 @@ public class StoreTests : GameTest
 		StoreBilling.Refund("jumbo_pack_item_id");
 
 		Assert.Equal(new[] { 10000, 110, 0, 0, 0, 0, 1 }, items.Select(Balance));
+		StoreBilling.Refund("jumbo_pack_item_id");
+		Assert.Equal(new[] { 0, 60, 0, 0, 0, 0, 1 }, items.Select(Balance));
 	}
 
 	[Fact]

@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class Frames
 	{
-		public const float FixedDeltaTime = 0.02f;
+		const float FixedDeltaTime = 0.02f;
 
 		internal class Invocation
 		{
