@@ -87,13 +87,7 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None,
-		Escape,
-		Space,
-		Return,
-		UpArrow,
-		DownArrow,
-		LeftArrow,
-		RightArrow
+		Escape
 	}
 
 	public static class Input
