@@ -118,8 +118,15 @@ public class GameControl : MonoBehaviour
 			FileStream fileStream = File.Open (Application.persistentDataPath + "/summary.dat", FileMode.Open);
 			// A file written with another PlayerData shape, or with other types, fails here before
 			// any static is assigned.
-			PlayerData data = (PlayerData)binaryFormatter.Deserialize (fileStream);
-			fileStream.Close ();
+			PlayerData data;
+			try
+			{
+				data = (PlayerData)binaryFormatter.Deserialize (fileStream);
+			}
+			finally
+			{
+				fileStream.Close ();
+			}
 			highScore = data.highScore;
 			level = data.level;
 			selectedCharacter = data.selectedCharacter;

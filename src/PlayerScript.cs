@@ -11,7 +11,7 @@ public class PlayerScript : MonoBehaviour
 	// This run's counters, read by UIScript.CheckMission.
 	public static int coinCount, totalPowerCount, jumpCount, tessaractCount, xCount, manualMilk, videoCount;
 	public static int barrierJumpCount, magnetCount, saveMeManual, hurdelHitCount, missileCount, freindHSBeatCount;
-	public static int headStartCount, coneJumpCount, coinCountMagnet, changeCharacterCount, milkPowerCount, doubleJumpCount;
+	public static int headStartCount, coneJumpCount, coinCountMagnet, changeCharacterCount, milkPowerCount, doubleJumpCount, truckSmashCount;
 
 	void SetupIntialSpeed()
 	{

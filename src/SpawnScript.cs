@@ -159,7 +159,7 @@ public class SpawnScript : MonoBehaviour
             if (spawnPowers)
             {
                 spawnPowers = false;
-                oldPower = (GameObject)Instantiate(powers[Random.Range(0, 4)], transform.position, transform.rotation);
+                oldPower = (GameObject)Instantiate(powers[Random.Range(0, 5)], transform.position, transform.rotation);
                 Invoke("SetSpawnPower", Random.Range(20, 60));
             }
             oldPreSpwan = currentPreSpawn;

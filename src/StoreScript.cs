@@ -60,6 +60,18 @@ public class StoreScript : MonoBehaviour {
 		}
 	}
 
+	void OnDestroy()
+	{
+		// The events are static, so the handlers of a store that is left must go with it.
+		StoreEvents.OnMarketPurchase -= onMarketPurchase;
+		StoreEvents.OnMarketRefund -= onMarketRefund;
+		StoreEvents.OnGoodUpgrade -= onGoodUpgrade;
+		StoreEvents.OnItemPurchaseStarted -= onItemPurchaseStarted;
+		StoreEvents.OnItemPurchased -= onItemPurchased;
+		StoreEvents.OnMarketItemsRefreshFinished -= onMarketItemsRefreshFinished;
+		StoreEvents.OnSoomlaStoreInitialized -= OnStoreInitialized;
+	}
+
 	void OnStoreInitialized()
 	{
 		SetupUpgrades();

@@ -362,7 +362,7 @@ public class UIScript : MonoBehaviour
                 if (GameControl.remainingObjective2 <= 0)
                     GameControl.completedObjective2 = true;
 
-                GameControl.remainingObjective3 -= PlayerScript.doubleJumpCount;
+                GameControl.remainingObjective3 -= PlayerScript.truckSmashCount;
                 if (GameControl.remainingObjective3 <= 0)
                     GameControl.completedObjective3 = true;
 

@@ -51,6 +51,15 @@ public class MissionTests : GameTest
 		Assert.True(GameControl.completedObjective2);
 		Assert.False(GameControl.completedObjective1 || GameControl.completedObjective3);
 		Assert.Equal(3, GameControl.level);
+
+		GameControl.level = 10;
+		GameControl.remainingObjective3 = 2;
+		PlayerScript.doubleJumpCount = 2;
+		UIScript.CheckMission();
+		Assert.False(GameControl.completedObjective3);
+		PlayerScript.truckSmashCount = 2;
+		UIScript.CheckMission();
+		Assert.True(GameControl.completedObjective3);
 	}
 
 	[Fact]

@@ -24,6 +24,8 @@ public class RoadTests : GameTest
 		GameObject spawner = Find("Spawner");
 
 		spawner.SendMessage("Spawn", new[] { 1, 0 });
+		new GameObject("Truck").AddComponent<TrafficScript>();
+		Frames.Run(Frame);
 		Assert.Equal(new Vector3(45f, 0f, 45f), spawner.transform.position);
 		Assert.Equal(-0.15f, TrafficScript.speedX);
 		Assert.Equal(0f, TrafficScript.speedZ);

@@ -169,6 +169,9 @@ public class StoreTests : GameTest
 	public void RealMoneyItemsAreGivenOnlyWhenTheMarketIsPaid()
 	{
 		Load();
+		foreach (GameObject gameObject in Frames.Objects.ToArray())
+			Object.Destroy(gameObject);
+		Load();
 		string[] items = { "currency_gold", "tesseract_item_id", "magnet_power", "milk_power", "starter_pack_item_id", "jumbo_pack_item_id", "character_soldier" };
 		Store("BuyCurrencyPack", 1);
 		Store("BuyTessaractPack", 1);

@@ -29,7 +29,7 @@ namespace UnityEngine
 		internal static double now;
 		static double fixedTime;
 		static KeyCode pressed;
-		static HashSet<MonoBehaviour> awoken = new HashSet<MonoBehaviour>();
+		internal static HashSet<MonoBehaviour> awoken = new HashSet<MonoBehaviour>();
 		static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 
 		/// <summary>

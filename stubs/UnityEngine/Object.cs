@@ -178,7 +178,11 @@ namespace UnityEngine
 			destroyed = true;
 			Frames.objects.Remove(this);
 			foreach (Component component in components)
+			{
 				component.destroyed = true;
+				if (component is MonoBehaviour && Frames.awoken.Contains((MonoBehaviour)component))
+					Frames.Call(component, "OnDestroy");
+			}
 			foreach (Transform child in transform.children)
 				child.gameObject.DestroyTree();
 		}
