@@ -6,6 +6,6 @@ public class ResetPositionScript : MonoBehaviour
     {
         // Any object entering the trigger is placed at this trigger's x, at ground height, with z
         // fixed at 2.
-        other.gameObject.transform.position = new Vector3(transform.position.x, 00, 2f);
+        other.gameObject.transform.position = new Vector3(transform.position.x, 0, 2f);
     }
 }

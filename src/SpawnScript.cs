@@ -128,7 +128,7 @@ public class SpawnScript : MonoBehaviour
                 TrafficScript.speedX = UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
                 TrafficScript.speedZ = 0;
             }
-            transform.Rotate(00, 00, 00);
+            transform.Rotate(0, 0, 0);
             // Y is always reset to 0, so pieces sit on one plane 45 units apart.
             transform.position = new Vector3(x, 0, z);
         }
@@ -176,7 +176,7 @@ public class SpawnScript : MonoBehaviour
                 TrafficScript.speedX = 0;
                 TrafficScript.speedZ = UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
             }
-            transform.Rotate(00, 00, 00);
+            transform.Rotate(0, 0, 0);
             transform.position = new Vector3(x, 0, z);
         }
     }
