@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
+using UnityStandardAssets.Characters.ThirdPerson;
 
 /// <summary>
 /// Moves itself 45 units along the road on each Spawn call and leaves the next road piece,
@@ -46,14 +47,12 @@ public class SpawnScript : MonoBehaviour
     {
         // Holds indices 0 to 4, the same range the obstacle picks use, since Random.Range with
         // ints excludes the upper bound.
-        ArrayList PrespawnRemove = new ArrayList();
-        PrespawnRemove.Add(0);
-        PrespawnRemove.Add(1);
-        PrespawnRemove.Add(2);
-        PrespawnRemove.Add(3);
-        PrespawnRemove.Add(4);
-
-        disabledPreSpawns = PrespawnRemove;
+        disabledPreSpawns = new ArrayList();
+        disabledPreSpawns.Add(0);
+        disabledPreSpawns.Add(1);
+        disabledPreSpawns.Add(2);
+        disabledPreSpawns.Add(3);
+        disabledPreSpawns.Add(4);
     }
 
     /// <summary>
@@ -119,13 +118,13 @@ public class SpawnScript : MonoBehaviour
             if (xCon > 0)
             {
                 x += 45;
-                TrafficScript.speedX = -UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
+                TrafficScript.speedX = -ThirdPersonCharacter.trafficSpeed;
                 TrafficScript.speedZ = 0;
             }
             else
             {
                 x -= 45;
-                TrafficScript.speedX = UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
+                TrafficScript.speedX = ThirdPersonCharacter.trafficSpeed;
                 TrafficScript.speedZ = 0;
             }
             transform.Rotate(0, 0, 0);
@@ -168,13 +167,13 @@ public class SpawnScript : MonoBehaviour
             {
                 z += 45;
                 TrafficScript.speedX = 0;
-                TrafficScript.speedZ = -UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
+                TrafficScript.speedZ = -ThirdPersonCharacter.trafficSpeed;
             }
             else
             {
                 z -= 45;
                 TrafficScript.speedX = 0;
-                TrafficScript.speedZ = UnityStandardAssets.Characters.ThirdPerson.ThirdPersonCharacter.trafficSpeed;
+                TrafficScript.speedZ = ThirdPersonCharacter.trafficSpeed;
             }
             transform.Rotate(0, 0, 0);
             transform.position = new Vector3(x, 0, z);
