@@ -62,7 +62,7 @@ public class SpawnScript : MonoBehaviour
     public void Spawn(int[] num)
     {
         int xCon = num[0];
-        int yCon = num[1];
+        int zCon = num[1];
         float x = transform.position.x;
         float z = transform.position.z;
 
@@ -163,7 +163,7 @@ public class SpawnScript : MonoBehaviour
             }
             oldPreSpwan = currentPreSpawn;
             currentPreSpawn = (GameObject)Instantiate(preSpawns[Random.Range(0, 5)], transform.position, transform.rotation);
-            if (yCon > 0)
+            if (zCon > 0)
             {
                 z += 45;
                 TrafficScript.speedX = 0;
