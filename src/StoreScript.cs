@@ -304,7 +304,7 @@ public class StoreScript : MonoBehaviour {
 	{
 		// Pack contents are granted by hand, and only for these two item IDs. Any other market
 		// purchase gets no extra grant from this handler.
-		if (pvi.ItemId == ("starter_pack_item_id")) {
+		if (pvi.ItemId == "starter_pack_item_id") {
 			StoreInventory.GiveItem ("currency_gold", 5000);
 			StoreInventory.GiveItem ("tesseract_item_id", 10);
 			StoreInventory.GiveItem ("magnet_power", 10);
@@ -312,7 +312,7 @@ public class StoreScript : MonoBehaviour {
 			StoreInventory.GiveItem ("milk_power", 10);
 		}
 		
-		if (pvi.ItemId == ("jumbo_pack_item_id")) {
+		if (pvi.ItemId == "jumbo_pack_item_id") {
 			StoreInventory.GiveItem ("currency_gold", 20000);
 			StoreInventory.GiveItem ("tesseract_item_id", 50);
 			StoreInventory.GiveItem ("magnet_power", 50);
@@ -328,7 +328,7 @@ public class StoreScript : MonoBehaviour {
 		// grant amounts.
 		StoreInventory.TakeItem (pvi.ItemId, 1);
 
-		if (pvi.ItemId == ("starter_pack_item_id")) {
+		if (pvi.ItemId == "starter_pack_item_id") {
 			StoreInventory.TakeItem ("currency_gold", 5000);
 			StoreInventory.TakeItem ("tesseract_item_id", 10);
 			StoreInventory.TakeItem ("magnet_power", 10);
@@ -336,7 +336,7 @@ public class StoreScript : MonoBehaviour {
 			StoreInventory.TakeItem ("milk_power", 10);
 		}
 		
-		if (pvi.ItemId == ("jumbo_pack_item_id")) {
+		if (pvi.ItemId == "jumbo_pack_item_id") {
 			StoreInventory.TakeItem ("currency_gold", 20000);
 			StoreInventory.TakeItem ("tesseract_item_id", 50);
 			StoreInventory.TakeItem ("magnet_power", 50);
