@@ -1,7 +1,5 @@
 using UnityEngine;
-#pragma warning disable 169
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Soomla.Store;
 
 
